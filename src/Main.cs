@@ -1,0 +1,110 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.WindowsAPICodePack.Taskbar;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
+using Windows_7_Battery_Bar.My;
+namespace Windows_7_Battery_Bar
+{
+	public partial class Main : System.Windows.Forms.Form
+	{
+		private PowerStatus Battery;
+		private int BatteryPercent;
+		private int BatterySeconds;
+		private TimeSpan BatteryTime;
+		private TaskbarManager Taskbar;
+		private bool FormShow;
+		private string Setting;
+		public Main()
+		{
+			Load += new EventHandler(Main_Load);
+			Battery = SystemInformation.PowerStatus;
+			Taskbar = TaskbarManager.Instance;
+			FormShow = false;
+			InitializeComponent();
+		}
+
+
+		private void SetSetting(string ValueName, string Value)
+		{
+			MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Windows_7_Battery_Bar", ValueName, Value);
+		}
+
+		private void GetSetting(object ValueName)
+		{
+			// The result goes into the shared Setting field and must be read before the next
+			// GetSetting call.
+			Setting = Conversions.ToString(MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\Windows_7_Battery_Bar", Conversions.ToString(ValueName), ""));
+		}
+
+		private void Main_Load(object sender, EventArgs e)
+		{
+			// Windows 7 Taskbar Codepack Compatibility Test
+			if (!TaskbarManager.IsPlatformSupported | Battery.BatteryChargeStatus == BatteryChargeStatus.NoSystemBattery)
+			{
+				Interaction.MsgBox("This program is not for your system. Sorry...", MsgBoxStyle.Critical);
+				// Closing the startup form in Load ends the program.
+				Close();
+			}
+			else
+			{
+				// Initial Settings
+				MyProject.Computer.Registry.CurrentUser.CreateSubKey("Software\\Windows_7_Battery_Bar");
+				GetSetting("Color");
+				// An empty string means nothing was saved yet, so the first entry is the default.
+				if (Operators.CompareString(Setting, "", false) != 0)
+				{
+					// A stored string that matches no list item leaves the selection unchanged.
+					cbTaskbarColor.SelectedItem = Setting;
+				}
+				else
+				{
+					cbTaskbarColor.SelectedIndex = 0;
+				}
+				GetSetting("Text");
+				if (Operators.CompareString(Setting, "", false) != 0)
+				{
+					cbTaskbarText.SelectedItem = Setting;
+				}
+				else
+				{
+					cbTaskbarText.SelectedIndex = 0;
+				}
+			}
+		}
+
+		private void TrayIcon_Click(object sender, EventArgs e)
+		{
+			// Tray Icon Click Settings
+			if (!FormShow)
+			{
+				FormBorderStyle = FormBorderStyle.FixedSingle;
+				// The window lives at zero size and zero opacity while hidden, so showing it must
+				// restore a usable size as well as the border.
+				Height = 235;
+				Width = 208;
+				// Opacity is a fraction from 0 to 1; any value above 1 makes the window fully
+				// opaque.
+				Opacity = 100;
+				FormShow = true;
+			}
+			else if (FormShow)
+			{
+				FormBorderStyle = FormBorderStyle.None;
+				Height = 0;
+				Width = 0;
+				Opacity = 0;
+				FormShow = false;
+			}
+		}
+
+
+		private void lllDeveloper_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			// Developer Link Clicked
+			Process.Start("http://www.toolmaker.example/");
+		}
+	}
+}
