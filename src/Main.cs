@@ -101,6 +101,79 @@ namespace Windows_7_Battery_Bar
 		}
 
 
+		private void Timer_Tick(object sender, EventArgs e)
+		{
+			// No battery: Load shows its message and the program closes after it.
+			if (Battery.BatteryChargeStatus != BatteryChargeStatus.NoSystemBattery)
+			{
+				// Battery Status
+				BatteryPercent = checked((int)Math.Round(Battery.BatteryLifePercent * 100f));
+				BatterySeconds = Battery.BatteryLifeRemaining;
+				BatteryTime = TimeSpan.FromSeconds(BatterySeconds);
+				pbBatteryRemaining.Value = BatteryPercent;
+				Taskbar.SetProgressValue(BatteryPercent, 100);
+				// Taskbar Color
+				if (Operators.CompareString(cbTaskbarColor.Text, "Green", false) == 0)
+				{
+					Taskbar.SetProgressState(TaskbarProgressBarState.Normal);
+				}
+				else if (Operators.CompareString(cbTaskbarColor.Text, "Yellow", false) == 0)
+				{
+					Taskbar.SetProgressState(TaskbarProgressBarState.Paused);
+				}
+				else if (Operators.CompareString(cbTaskbarColor.Text, "Red", false) == 0)
+				{
+					Taskbar.SetProgressState(TaskbarProgressBarState.Error);
+				}
+				else if ((Battery.BatteryChargeStatus & BatteryChargeStatus.Critical) != 0)
+				{
+					Taskbar.SetProgressState(TaskbarProgressBarState.Error);
+				}
+				else if ((Battery.BatteryChargeStatus & BatteryChargeStatus.Low) != 0)
+				{
+					Taskbar.SetProgressState(TaskbarProgressBarState.Paused);
+				}
+				else
+				{
+					Taskbar.SetProgressState(TaskbarProgressBarState.Normal);
+				}
+				// Taskbar Text
+				string RemainingTime = BatterySeconds < 0 ? "Unknown" : Conversions.ToString((int)Math.Floor(BatteryTime.TotalHours)) + " hr " + BatteryTime.Minutes.ToString("00") + " min";
+				switch (cbTaskbarText.Text)
+				{
+					case "Remaining %":
+						Text = Conversions.ToString(BatteryPercent) + "%";
+						break;
+					case "Remaining Time":
+						Text = RemainingTime;
+						break;
+					case "Remaining Time + %":
+						Text = RemainingTime + " (" + Conversions.ToString(BatteryPercent) + "%)";
+						break;
+					case "Power Status":
+						if ((Battery.BatteryChargeStatus & BatteryChargeStatus.Charging) != 0)
+						{
+							Text = "Charging";
+						}
+						else if (Battery.PowerLineStatus == PowerLineStatus.Online)
+						{
+							Text = "Plugged In";
+						}
+						else
+						{
+							Text = "On Battery";
+						}
+						break;
+					default:
+						Text = "";
+						break;
+				}
+				// Save Settings
+				SetSetting("Color", cbTaskbarColor.Text);
+				SetSetting("Text", cbTaskbarText.Text);
+			}
+		}
+
 		private void lllDeveloper_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			// Developer Link Clicked
