@@ -103,8 +103,9 @@ namespace Windows_7_Battery_Bar
 
 		private void Timer_Tick(object sender, EventArgs e)
 		{
+			BatteryChargeStatus ChargeStatus = Battery.BatteryChargeStatus;
 			// No battery: Load shows its message and the program closes after it.
-			if (Battery.BatteryChargeStatus != BatteryChargeStatus.NoSystemBattery)
+			if (ChargeStatus != BatteryChargeStatus.NoSystemBattery)
 			{
 				// Battery Status
 				BatteryPercent = checked((int)Math.Round(Battery.BatteryLifePercent * 100f));
@@ -125,11 +126,11 @@ namespace Windows_7_Battery_Bar
 				{
 					Taskbar.SetProgressState(TaskbarProgressBarState.Error);
 				}
-				else if ((Battery.BatteryChargeStatus & BatteryChargeStatus.Critical) != 0)
+				else if ((ChargeStatus & BatteryChargeStatus.Critical) != 0)
 				{
 					Taskbar.SetProgressState(TaskbarProgressBarState.Error);
 				}
-				else if ((Battery.BatteryChargeStatus & BatteryChargeStatus.Low) != 0)
+				else if ((ChargeStatus & BatteryChargeStatus.Low) != 0)
 				{
 					Taskbar.SetProgressState(TaskbarProgressBarState.Paused);
 				}
@@ -151,7 +152,7 @@ namespace Windows_7_Battery_Bar
 						Text = RemainingTime + " (" + Conversions.ToString(BatteryPercent) + "%)";
 						break;
 					case "Power Status":
-						if ((Battery.BatteryChargeStatus & BatteryChargeStatus.Charging) != 0)
+						if ((ChargeStatus & BatteryChargeStatus.Charging) != 0)
 						{
 							Text = "Charging";
 						}
