@@ -51,7 +51,7 @@ namespace Windows_7_Battery_Bar
 			else
 			{
 				// Initial Settings
-				MyProject.Computer.Registry.CurrentUser.CreateSubKey("Software\\Windows_7_Battery_Bar");
+				MyProject.Computer.Registry.CurrentUser.CreateSubKey("Software\\Windows_7_Battery_Bar").Close();
 				GetSetting("Color");
 				// An empty string means nothing was saved yet, so the first entry is the default.
 				if (Operators.CompareString(Setting, "", false) != 0)
