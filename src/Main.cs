@@ -32,11 +32,11 @@ namespace Windows_7_Battery_Bar
 			MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Windows_7_Battery_Bar", ValueName, Value);
 		}
 
-		private void GetSetting(object ValueName)
+		private void GetSetting(string ValueName)
 		{
 			// The result goes into the shared Setting field and must be read before the next
 			// GetSetting call.
-			Setting = Conversions.ToString(MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\Windows_7_Battery_Bar", Conversions.ToString(ValueName), ""));
+			Setting = Conversions.ToString(MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\Windows_7_Battery_Bar", ValueName, ""));
 		}
 
 		private void Main_Load(object sender, EventArgs e)
