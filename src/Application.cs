@@ -1,8 +1,4 @@
-using Microsoft.VisualBasic.ApplicationServices;
-using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using System.Windows.Forms;
-using System.Security.Principal;
 namespace Windows_7_Battery_Bar
 {
 	internal static class Program

@@ -1,11 +1,9 @@
 using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Windows_7_Battery_Bar.My;
 namespace Windows_7_Battery_Bar
 {
 	[DesignerGenerated()]
